@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Uninstall
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace Uninstall.View.Question.QuestionItem
+{
+    public partial class QuestionItem4View : UserControl
+    {
+        public QuestionItem4View()
+        {
+            InitializeComponent();
+        }
+    }
+}
