@@ -156,8 +156,8 @@ namespace Uninstall.ViewModel.Question
        
         /// <summary>
         /// Subscribes to the shared EventManager so answer view models elsewhere can change this
-        /// page's image and button. Each new instance, including one reached again through Back and
-        /// Next, logs US_Start_Uninstall again.
+        /// page's image and button, until Back or Submit leaves the page. Each new instance,
+        /// including one reached again through Back and Next, logs US_Start_Uninstall again.
         /// </summary>
         public QuestionMainViewModel(ModuleType type)
         {
@@ -180,6 +180,7 @@ namespace Uninstall.ViewModel.Question
             {
                 DataContext = new SelectedModuleViewModel()
             };
+            Utilites.EventManager.Instance.EventChangeImageSource -= Instance_EventChangeImageSource;
             CacheTool.GetMainWindowViewModel().SwitchView(view);
         }
         private void OnOpenWeb(object obj)
@@ -287,6 +288,7 @@ namespace Uninstall.ViewModel.Question
             }
             // Runs whether or not the feedback request was sent, and before the view is switched.
             SubmitGoogleTracing();
+            Utilites.EventManager.Instance.EventChangeImageSource -= Instance_EventChangeImageSource;
             UninstallingView view = new UninstallingView() { DataContext = new UninstallingViewModel() };
             CacheTool.GetMainWindowViewModel().SwitchView(view);
         }
