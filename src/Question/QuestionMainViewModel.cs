@@ -223,9 +223,9 @@ namespace Uninstall.ViewModel.Question
                 }
             }
             Dictionary<string, string> dic = null;
-            string featuer = "";
+            string feature = "";
             string category = "";
-            // If several checked items fill the same field (dic, featuer or category), only the
+            // If several checked items fill the same field (dic, feature or category), only the
             // value from the last one visited is kept.
             foreach (var item in _onSelected)
             {
@@ -240,14 +240,14 @@ namespace Uninstall.ViewModel.Question
                 RecoverQItem1View recoverQItem = value.Control as RecoverQItem1View;
                 if (recoverQItem != null)
                 {
-                    featuer = recoverQItem.OnSelected();
+                    feature = recoverQItem.OnSelected();
                     continue;
                 }
 
-                RecoverQItem2View recoverQItem1 = value.Control as RecoverQItem2View;
-                if (recoverQItem1 != null)
+                RecoverQItem2View recoverQItem2 = value.Control as RecoverQItem2View;
+                if (recoverQItem2 != null)
                 {
-                    category = recoverQItem1.OnSelected();
+                    category = recoverQItem2.OnSelected();
                     continue;
                 }
                 var questionItem = value.Control.DataContext as QuestionItemViewModelBase;
@@ -273,8 +273,8 @@ namespace Uninstall.ViewModel.Question
                     // stays one "answer" field value, e.g. selectIndex=2%26reason=a%26feature=b.
                     stb.Append(string.Format("%26{0}={1}", item.Key, item.Value));
                 }
-                if (!string.IsNullOrEmpty(featuer))
-                    stb.Append(string.Format("%26feature={0}", featuer));
+                if (!string.IsNullOrEmpty(feature))
+                    stb.Append(string.Format("%26feature={0}", feature));
                 if (!string.IsNullOrEmpty(category))
                     stb.Append(string.Format("%26category={0}", category));
                 Console.WriteLine(string.Format("Data: {0}", stb));
@@ -334,7 +334,7 @@ namespace Uninstall.ViewModel.Question
             }
             TracingService.Tracing(EventCategory.Uninstall_SW, EventAction.US_Submit_Button, moduleType);
         }
-        private void Instance_EventChangeImageSource(string obj, ButtonType type, string url)
+        private void Instance_EventChangeImageSource(string image, ButtonType type, string url)
         {
             // Collapse all three first so that at most one action button is visible after the
             // switch below. ButtonType.None leaves none shown.
@@ -361,7 +361,7 @@ namespace Uninstall.ViewModel.Question
             // The link is looked up from resources on every change. OnOpenWeb opens whatever the
             // last answer set here.
             _openUrl = GetResourceString(url);
-            ImageSource  imageSource= GetResourceImage(obj);
+            ImageSource  imageSource= GetResourceImage(image);
             QuestionImage = imageSource;
         }
         /// <summary>
