@@ -280,7 +280,7 @@ namespace Uninstall.ViewModel.Question
                 Console.WriteLine(string.Format("Data: {0}", stb));
                 ServiceAPI.Submit(new Dictionary<string, string>()
                     {
-                      {"answer", string.Format("{0}", stb)},
+                      {"answer", stb.ToString()},
                       {"lang", LanguageTool.Language},
                       {"topic", "DroidKit uninstall"},
                       {"source", "Win"}
@@ -361,8 +361,7 @@ namespace Uninstall.ViewModel.Question
             // The link is looked up from resources on every change. OnOpenWeb opens whatever the
             // last answer set here.
             _openUrl = GetResourceString(url);
-            ImageSource  imageSource= GetResourceImage(image);
-            QuestionImage = imageSource;
+            QuestionImage = GetResourceImage(image);
         }
         /// <summary>
         /// Builds the questions for the chosen module, then always appends common Q2–Q6. Index

@@ -92,8 +92,7 @@ namespace Uninstall.ViewModel.Question
                 return;
             }
             this.VisibilityNext = Visibility.Collapsed;
-            ModuleType moduleType = this.selectedItem.ModuleType;
-            QuestionMainView questionView = new QuestionMainView() { DataContext = new QuestionMainViewModel(moduleType) };
+            QuestionMainView questionView = new QuestionMainView() { DataContext = new QuestionMainViewModel(this.selectedItem.ModuleType) };
             CacheTool.GetMainWindowViewModel().SwitchView(questionView);
         }
     }
